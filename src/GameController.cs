@@ -11,8 +11,7 @@ public class GameController : MonoBehaviour
     }
     public void Exit()
     {
-        Advertisements.Instance.ShowInterstitial();
-        Application.Quit();
+        Advertisements.Instance.ShowInterstitial(Application.Quit);
     }
 
     public void MainLevel()

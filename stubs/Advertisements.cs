@@ -18,7 +18,7 @@ public class Advertisements
     public void Initialize() =>
         Console.WriteLine("Ads initialized, consent " + (UserConsentWasSet() ? File.ReadAllText(ConsentFile) : "not set"));
 
-    public void ShowInterstitial() => Console.WriteLine("Interstitial ad");
+    public void ShowInterstitial(Action closed = null) { Console.WriteLine("Interstitial ad"); closed?.Invoke(); }
 
     public void ShowBanner(BannerPosition position, BannerType type) => Console.WriteLine($"Banner: {position} {type}");
 
