@@ -13,7 +13,7 @@ public class GDPRHandler : MonoBehaviour
     {
         CheckWithCustomMethodList();
     }
-    public static void checkvalidate()
+    public static void CheckConsent()
     {
         if(Advertisements.Instance.UserConsentWasSet())
         {
@@ -47,7 +47,7 @@ public class GDPRHandler : MonoBehaviour
     {
         if (result == EEARegionStatus.InEEA)
         {
-            checkvalidate();
+            CheckConsent();
         }
         else if (result == EEARegionStatus.NotInEEA)
         {
